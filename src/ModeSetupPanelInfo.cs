@@ -35,8 +35,8 @@ namespace Agilent.SA.CWlanApplication
         #region Protected Methods
 
         /// <summary>
-        /// Builds the branch keys, but only the radio-standard key is added to the panel here,
-        /// after one blank key; the other two are created and configured without being added.
+        /// Builds the branch keys and adds them to the panel after one blank key: radio standard,
+        /// measurement configuration, then optimization.
         /// </summary>
         protected override void InitializeComponent()
         {
@@ -80,6 +80,8 @@ namespace Agilent.SA.CWlanApplication
 
             AddBlankKey();
             Add(m_radioStdButton);
+            Add(m_measCfgButton);
+            Add(m_measOptButton);
             
             Name = "Mode Setup";
             Title = "Mode Setup";
