@@ -1,6 +1,5 @@
 // Stand-in for the analyzer framework's soft keys (Agilent.SA.Application): the key interfaces
 // that panels set up, and the one key class behind them.
-using System;
 using System.Windows.Forms;
 using Keysight.SA.Data;
 
