@@ -47,7 +47,7 @@ namespace Agilent.SA.CWlanApplication
             m_ModAccuracyButton.ButtonStyle = RotaryStyle.Push;
             m_ModAccuracyButton.Enabled = true;
             m_ModAccuracyButton.KeyState = SoftKeyStates.Enabled;
-            m_ModAccuracyButton.Name = "m_TxSpecButton";
+            m_ModAccuracyButton.Name = "m_ModAccuracyButton";
             m_ModAccuracyButton.UserEnabled = false;
             m_ModAccuracyButton.Visible = true;
             m_ModAccuracyButton.AddElement("On", "Off");
