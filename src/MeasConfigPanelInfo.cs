@@ -19,12 +19,12 @@ namespace Agilent.SA.CWlanApplication
 
         public MeasConfigPanelInfo(IDataDictionary data) : base(data)
         {
-            InitializeLimitsPanel();
+            InitializePanel();
             this.Name = "MeasConfigPanelInfo";
             this.Title = "Meas Config";
         }
 
-        private void InitializeLimitsPanel()
+        private void InitializePanel()
         {
             m_TxSpecButton = SoftKeyInfoFactory.CreateInstance(m_TxSpecButton);
             m_TxSpecButton.LabelText1 = "TxOutputSpec";
