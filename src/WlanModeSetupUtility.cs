@@ -12,7 +12,7 @@ namespace Agilent.SA.CWlanApplication
         SoftPanelContainer m_softPanelContainer;
         EventConnectionManager m_eventConnectionManager;
 
-        IEnumParameter m_radioBand;
+        IEnumParameter m_radioStd;
 
         /// <summary>
         /// Leaves every field null and runs no binding step.
@@ -28,7 +28,7 @@ namespace Agilent.SA.CWlanApplication
             m_softPanelContainer = softPanelContainer;
             m_eventConnectionManager = eventConnectionManager;
 
-            // Runs before the panel and event setup, so m_radioBand is bound from the dictionary
+            // Runs before the panel and event setup, so m_radioStd is bound from the dictionary
             // before any later step could read it; every field it reads is assigned just above.
             BindData();
             AssignDataToPanel();
@@ -40,7 +40,7 @@ namespace Agilent.SA.CWlanApplication
         {
             // Looks up the "RadioStd" entry and casts it to IEnumParameter; the cast throws if the
             // entry holds another parameter type.
-            m_radioBand = (IEnumParameter)DDUtil.NullCheck(m_dict, "RadioStd");
+            m_radioStd = (IEnumParameter)DDUtil.NullCheck(m_dict, "RadioStd");
         }
 
         private void AssignDataToPanel()
